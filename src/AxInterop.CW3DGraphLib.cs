@@ -107,6 +107,174 @@ namespace AxCW3DGraphLib
 		}
 	}
 
+	public class _DCWGraph3DEvents_PlotAreaMouseMoveEvent
+	{
+		public short button;
+		public short shift;
+		public object xNear;
+		public object yNear;
+		public object zNear;
+		public object xFar;
+		public object yFar;
+		public object zFar;
+		public _DCWGraph3DEvents_PlotAreaMouseMoveEvent(short button, short shift, object xNear, object yNear, object zNear, object xFar, object yFar, object zFar)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.xNear = xNear;
+			this.yNear = yNear;
+			this.zNear = zNear;
+			this.xFar = xFar;
+			this.yFar = yFar;
+			this.zFar = zFar;
+		}
+	}
+
+	public class _DCWGraph3DEvents_PlotAreaMouseDownEvent
+	{
+		public short button;
+		public short shift;
+		public object xNear;
+		public object yNear;
+		public object zNear;
+		public object xFar;
+		public object yFar;
+		public object zFar;
+		public _DCWGraph3DEvents_PlotAreaMouseDownEvent(short button, short shift, object xNear, object yNear, object zNear, object xFar, object yFar, object zFar)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.xNear = xNear;
+			this.yNear = yNear;
+			this.zNear = zNear;
+			this.xFar = xFar;
+			this.yFar = yFar;
+			this.zFar = zFar;
+		}
+	}
+
+	public class _DCWGraph3DEvents_PlotMouseMoveEvent
+	{
+		public short button;
+		public short shift;
+		public object xData;
+		public object yData;
+		public object zData;
+		public short plotIndex;
+		public int pointI;
+		public int pointJ;
+		public _DCWGraph3DEvents_PlotMouseMoveEvent(short button, short shift, object xData, object yData, object zData, short plotIndex, int pointI, int pointJ)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.xData = xData;
+			this.yData = yData;
+			this.zData = zData;
+			this.plotIndex = plotIndex;
+			this.pointI = pointI;
+			this.pointJ = pointJ;
+		}
+	}
+
+	public class _DCWGraph3DEvents_PlotMouseDownEvent
+	{
+		public short button;
+		public short shift;
+		public object xData;
+		public object yData;
+		public object zData;
+		public short plotIndex;
+		public int pointI;
+		public int pointJ;
+		public _DCWGraph3DEvents_PlotMouseDownEvent(short button, short shift, object xData, object yData, object zData, short plotIndex, int pointI, int pointJ)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.xData = xData;
+			this.yData = yData;
+			this.zData = zData;
+			this.plotIndex = plotIndex;
+			this.pointI = pointI;
+			this.pointJ = pointJ;
+		}
+	}
+
+	public class _DCWGraph3DEvents_KeyUpEvent
+	{
+		public short keyCode;
+		public short shift;
+		public _DCWGraph3DEvents_KeyUpEvent(short keyCode, short shift)
+		{
+			this.keyCode = keyCode;
+			this.shift = shift;
+		}
+	}
+
+	public class _DCWGraph3DEvents_KeyDownEvent
+	{
+		public short keyCode;
+		public short shift;
+		public _DCWGraph3DEvents_KeyDownEvent(short keyCode, short shift)
+		{
+			this.keyCode = keyCode;
+			this.shift = shift;
+		}
+	}
+
+	public class _DCWGraph3DEvents_KeyPressEvent
+	{
+		public short keyAscii;
+		public _DCWGraph3DEvents_KeyPressEvent(short keyAscii)
+		{
+			this.keyAscii = keyAscii;
+		}
+	}
+
+	public class _DCWGraph3DEvents_MouseDownEvent
+	{
+		public short button;
+		public short shift;
+		public int x;
+		public int y;
+		public _DCWGraph3DEvents_MouseDownEvent(short button, short shift, int x, int y)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.x = x;
+			this.y = y;
+		}
+	}
+
+	public class _DCWGraph3DEvents_MouseUpEvent
+	{
+		public short button;
+		public short shift;
+		public int x;
+		public int y;
+		public _DCWGraph3DEvents_MouseUpEvent(short button, short shift, int x, int y)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.x = x;
+			this.y = y;
+		}
+	}
+
+	public class _DCWGraph3DEvents_MouseMoveEvent
+	{
+		public short button;
+		public short shift;
+		public int x;
+		public int y;
+		public _DCWGraph3DEvents_MouseMoveEvent(short button, short shift, int x, int y)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.x = x;
+			this.y = y;
+		}
+	}
+
 	/// <summary>
 	/// Receives the component's events through the COM event interface and raises each one on the
 	/// parent control. Methods with ref parameters copy the event object's fields back after the
