@@ -12,7 +12,7 @@ namespace Example
 			AxCWGraph3D graph = new AxCWGraph3D();
 			graph.CursorChange += (sender, e) =>
 			{
-				Console.WriteLine("Handler saw cursor {0} at x {1}; snaps it to 1", e.cursorIndex, e.xPosition);
+				Console.WriteLine("Handler saw cursor {0} at x {1}; rounds it", e.cursorIndex, e.xPosition);
 				e.xPosition = Math.Round(e.xPosition);
 			};
 			graph.Zoom += (sender, e) =>
