@@ -1,5 +1,4 @@
 using System;
-using System.Drawing.Design;
 namespace AxCW3DGraphLib
 {
 	/// <summary>
